@@ -478,10 +478,15 @@ namespace Clean_ET
         }
 
         /// <summary>
-        /// Marks termination before exiting, so code that checks bTerminating can stop.
+        /// Marks termination before exiting, so code that checks bTerminating can stop. Mono's
+        /// Application.Exit raises this event again; the flag ends that recursion.
         /// </summary>
         private void CleanET_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (bTerminating)
+            {
+                return;
+            }
             bTerminating = true;
             Application.Exit();
         }
@@ -535,9 +540,9 @@ namespace Clean_ET
         /// <summary>
         /// Converts a size text such as "512K", "2.5M" or "300B" to bytes. A trailing "B" is taken
         /// as bytes as-is, "M" is multiplied by 1024*1024, and any other last character by 1024.
-        /// The last character is always cut off. The '.' is replaced by ',' before float.Parse,
-        /// which uses the current culture; in a culture with a comma decimal separator, "2.5M"
-        /// becomes 2.5 * 1048576 = 2621440. If parsing fails, the result is 1 (or 1024, or 1048576,
+        /// The last character is always cut off. The number is parsed with '.' as the decimal
+        /// separator whatever the culture, so "2.5M" becomes 2.5 * 1048576 = 2621440. If parsing
+        /// fails, the result is 1 (or 1024, or 1048576,
         /// depending on the suffix path reached). An empty string throws outside the try.
         /// </summary>
         private long strKorM_ToLong(String strIntext) 
@@ -545,11 +550,11 @@ namespace Clean_ET
             String strInAsNumber = strIntext.ToUpper();
             bool bIsK = strInAsNumber.EndsWith("B");
             bool bIsM = strInAsNumber.EndsWith("M");
-            strInAsNumber = strInAsNumber.Substring(0,(strInAsNumber.Length-1)).Replace('.', ',');
+            strInAsNumber = strInAsNumber.Substring(0,(strInAsNumber.Length-1));
             float f = 1;
             try
             {
-                f = float.Parse(strInAsNumber);
+                f = float.Parse(strInAsNumber, System.Globalization.CultureInfo.InvariantCulture);
                 if (!bIsK)
                 {
                     if (bIsM)
@@ -1226,7 +1231,7 @@ namespace Clean_ET
                 String[] lSourcefiles = Directory.GetFiles(strSourcePath, strWildcard2);
                 foreach (String strSourceFileName in lSourcefiles)
                 {
-                    String strActfile =  strSourceFileName.Substring(strSourceFileName.LastIndexOf("\\") + 1);
+                    String strActfile =  Path.GetFileName(strSourceFileName);
                     moveFile(strPrintSourcePath, strPrintDestPath, strActfile);
                 }
             }
