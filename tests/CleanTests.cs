@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Xunit;
+using static Clean_ET.Tests.TestSupport;
+
+namespace Clean_ET.Tests
+{
+    public class CleanTests
+    {
+        private static string server(string strPk3, string strURL)
+        {
+            return "1\tMy Server\t" + strPk3 + "\t" + strURL + "\tlocalhost:27960\t\t\n";
+        }
+
+        [Fact]
+        public void CleanKeepsServerFilesAndSelectionAndStoresTheRest()
+        {
+            string strET = makeET(new[] { "pak0.pk3", "used.pk3", "kept.pk3", "other.pk3", "beta_x.pk3" }, new[] { "back.pk3" });
+            string strAppdata = makeSettings("path=" + strET + "\n", server("used.pk3:1K", "http://localhost/"),
+                "map=kept.pk3\nmap=back.pk3\nmap=beta_x.pk3\nfilter=beta_*.pk3\n");
+            using (CleanET myMain = startMain(strAppdata))
+            {
+                call(myMain, "doCleanThread");
+            }
+            Assert.Equal(new[] { "back.pk3", "kept.pk3", "pak0.pk3", "used.pk3" }, names(Path.Combine(strET, "etmain")));
+            Assert.Equal(new[] { "beta_x.pk3", "other.pk3" }, names(Path.Combine(strET, "storage")));
+        }
+
+        [Fact]
+        public void CleanDownloadsMissingServerMap()
+        {
+            TcpListener tlFree = new TcpListener(IPAddress.Loopback, 0);
+            tlFree.Start();
+            int iPort = ((IPEndPoint)tlFree.LocalEndpoint).Port;
+            tlFree.Stop();
+            byte[] bytesMap = new byte[40000];
+            new Random(1).NextBytes(bytesMap);
+            HttpListener myListener = new HttpListener();
+            myListener.Prefixes.Add("http://127.0.0.1:" + iPort + "/");
+            myListener.Start();
+            Task tServe = Task.Run(() =>
+            {
+                HttpListenerContext myContext = myListener.GetContext();
+                myContext.Response.StatusCode = myContext.Request.Url.AbsolutePath == "/maps/dl.pk3" ? 200 : 404;
+                myContext.Response.OutputStream.Write(bytesMap, 0, bytesMap.Length);
+                myContext.Response.Close();
+            });
+            string strET = makeET(new[] { "pak0.pk3" }, new string[0]);
+            string strAppdata = makeSettings("path=" + strET + "\n", server("dl.pk3:39K", "http://127.0.0.1:" + iPort + "/maps/"), "");
+            try
+            {
+                using (CleanET myMain = startMain(strAppdata))
+                {
+                    call(myMain, "doCleanThread");
+                }
+            }
+            finally
+            {
+                myListener.Close();
+            }
+            Assert.Equal(bytesMap, File.ReadAllBytes(Path.Combine(strET, "etmain", "dl.pk3")));
+        }
+
+        [Fact]
+        public void CleanListsMissingMapWhenDownloadsAreOff()
+        {
+            string strET = makeET(new[] { "pak0.pk3" }, new string[0]);
+            string strAppdata = makeSettings("path=" + strET + "\ndownload=0\n", server("dl.pk3:1K", "http://localhost/maps/"), "");
+            using (CleanET myMain = startMain(strAppdata))
+            {
+                call(myMain, "doCleanThread");
+            }
+            Assert.Equal(new[] { "http://localhost/maps/dl.pk3" }, File.ReadAllLines(Path.Combine(strET, "download.lst")));
+            Assert.False(File.Exists(Path.Combine(strET, "etmain", "dl.pk3")));
+        }
+    }
+}
