@@ -332,6 +332,9 @@ namespace Clean_ET
                 this.Invoke(new getPossibleServersCallback(getPossibleServers));
                 return;
             }
+            // The automatic choice below selects items, and cbServer_SelectedIndexChanged would
+            // take that as the user's choice.
+            String strUserServer = strUserselectedServer;
             cbServer.Items.Clear();
             bool bListChecked = false;
             String strFirstServer = null;
@@ -385,6 +388,7 @@ namespace Clean_ET
             }
             // Called last, so a server given by the user or profile overrides the automatic choice
             // above.
+            strUserselectedServer = strUserServer;
             userSelectedServerChanged();
         }
 

@@ -40,7 +40,7 @@ namespace Clean_ET
             "",
             "ET-Path: pick the game folder, the one that holds etmain.",
             "Servers: add, edit and delete your servers: name, address (host:port), download URL of their pk3 files, the pk3 files as 'name.pk3:size' entries separated by blanks (sizes such as 512K, 2.5M or 300B), rcon password and password. Check a server to make it active: a clean keeps its pk3 files.",
-            "Maps: shows the pk3 files of the active servers (yellow: in storage, blue: to download), the files in etmain (checked = keep) and in storage (checked = bring back). Base files (pak0, pak1, pak2, mp_bin) are always kept. Filters, one pattern a line (such as *_beta*.pk3), move matching files in etmain to storage at each clean.",
+            "Maps: shows the pk3 files of the active servers (yellow: in storage, blue: to download), the files in etmain (checked = keep) and in storage (checked = bring back). Base files (pak0, pak1, pak2, mp_bin) are always kept. Filters, one pattern a line (such as *beta*.pk3), move matching files in etmain to storage at each clean.",
             "Profile: up to ten profiles (0 to 9), each with its own ET path, servers, maps and settings; choose whether missing pk3 files are downloaded or listed in download.lst in the game folder.",
             "",
             "Clean ET: keeps the base files, the active servers' pk3 files and your selection in etmain, moves the rest to storage, and downloads the missing server files. Click again to abort.",

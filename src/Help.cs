@@ -20,6 +20,7 @@ namespace Clean_ET
         {
             if (Visible)
             {
+                tbHelp.Select(0, 0);
                 mother.mPanelEnabled(false);
             }
         }

@@ -112,7 +112,6 @@ namespace Clean_ET
             this.liETMain.Size = new System.Drawing.Size(250, 360);
             this.liETMain.TabIndex = 3;
             this.liETMain.View = System.Windows.Forms.View.Details;
-            this.liETMain.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.liETMain_ItemCheck);
             this.liETMain.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.selection_ItemChecked);
             // 
             // chETMainName
@@ -152,7 +151,7 @@ namespace Clean_ET
             this.lbFilter.Location = new System.Drawing.Point(12, 396);
             this.lbFilter.Name = "lbFilter";
             this.lbFilter.TabIndex = 6;
-            this.lbFilter.Text = "Filters, one a line (such as *_beta*.pk3): matching pk3 files in etmain go to storage at each clean";
+            this.lbFilter.Text = "Filters, one a line (such as *beta*.pk3): matching pk3 files in etmain go to storage at each clean";
             // 
             // tbFilter
             // 

@@ -34,6 +34,9 @@ namespace Clean_ET
         {
             InitializeComponent();
             this.mother = mother;
+            // The clean asks the views whether it runs on the UI thread, which they tell only
+            // once they have a handle, shown or not.
+            IntPtr myHandle = liUsed.Handle;
             readMapConfig();
         }
 
@@ -226,19 +229,16 @@ namespace Clean_ET
             return iMoved;
         }
 
-        // Base files in etmain can't be unchecked.
-        private void liETMain_ItemCheck(object sender, ItemCheckEventArgs e)
-        {
-            if (isBaseFile(liETMain.Items[e.Index].Text))
-            {
-                e.NewValue = CheckState.Checked;
-            }
-        }
-
         private void selection_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (bFilling || isBaseFile(e.Item.Text))
+            if (bFilling)
             {
+                return;
+            }
+            // Base files in etmain can't be unchecked.
+            if ((e.Item.ListView == liETMain) && isBaseFile(e.Item.Text))
+            {
+                e.Item.Checked = true;
                 return;
             }
             alSelection.Remove(e.Item.Text);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -54,21 +55,24 @@ namespace Clean_ET.Tests
         }
 
         [Fact]
-        public void StartETConnectsToChosenServerWithPasswords()
+        public void CleanThenStartETConnectsToChosenServerWithPasswords()
         {
             string strET = makeET(new string[0], new string[0]);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ET.exe"), Path.Combine(strET, "ET.exe"));
             string strAppdata = makeSettings("path=" + strET + "\nserver=Second\nwithserver=1\n",
                 "1\tFirst\t\thttp://localhost/\tlocalhost:27960\t\t\n1\tSecond\t\thttp://localhost/\tlocalhost:27961\trcon2\tjoin2\n", "");
+            string strArgsFile = Path.Combine(strET, "ET-args.txt");
             using (CleanET myMain = startMain(strAppdata))
             {
-                call(myMain, "startET");
-            }
-            string strArgsFile = Path.Combine(strET, "ET-args.txt");
-            Stopwatch swWait = Stopwatch.StartNew();
-            while (!File.Exists(strArgsFile) && swWait.Elapsed.TotalSeconds < 60)
-            {
-                Thread.Sleep(100);
+                // As "-e" does: the clean runs on its thread, then ET starts.
+                typeof(CleanET).GetField("bStartET", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(myMain, true);
+                myMain.doClean();
+                Stopwatch swWait = Stopwatch.StartNew();
+                while (!File.Exists(strArgsFile) && swWait.Elapsed.TotalSeconds < 60)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
             }
             Thread.Sleep(500);
             Assert.Equal("+set com_hunkmegs 96 +rconpassword rcon2 +password join2 +connect localhost:27961", File.ReadAllText(strArgsFile).Trim());
