@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 using static Clean_ET.Tests.TestSupport;
 
@@ -23,6 +25,9 @@ namespace Clean_ET.Tests
                 "map=kept.pk3\nmap=back.pk3\nmap=beta_x.pk3\nfilter=beta_*.pk3\n");
             using (CleanET myMain = startMain(strAppdata))
             {
+                // A base file can't be unchecked.
+                ListView liETMain = ((MapsList)field(myMain, "myMapsList")).getETMain();
+                liETMain.Items.Cast<ListViewItem>().Single(item => item.Text == "pak0.pk3").Checked = false;
                 call(myMain, "doCleanThread");
             }
             Assert.Equal(new[] { "back.pk3", "kept.pk3", "pak0.pk3", "used.pk3" }, names(Path.Combine(strET, "etmain")));
