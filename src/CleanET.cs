@@ -607,9 +607,9 @@ namespace Clean_ET
         }
 
         /// <summary>
-        /// Entry point of the clean thread. Since the list views belong to the UI thread, the whole
-        /// run is marshalled back through Invoke. The Invoke call blocks until that run finishes,
-        /// and the thread then only deletes temp files again.
+        /// Entry point of the clean thread. Since the list views belong to the UI thread, reading
+        /// them, refilling them and starting ET are marshalled back through Invoke. The moves and
+        /// downloads run on this thread, so the window keeps responding and Abort can stop them.
         /// </summary>
         private void doCleanThread()
         {
@@ -618,12 +618,6 @@ namespace Clean_ET
 
             ListView usedM = myMapsList.getUsed();
             ListView etmainM = myMapsList.getETMain();
-            if (usedM.InvokeRequired | etmainM.InvokeRequired)
-            {
-                this.Invoke(new doCleanThreadCallback(doCleanThread));
-                removeTempfiles();
-                return;
-            }
 
             buttonsEnable(false);
             liOutClear();
@@ -642,52 +636,55 @@ namespace Clean_ET
 
             ListView storageM = myMapsList.getStorage();
 
-            // The background colour of a used map decides its action. The storage colour means it
-            // is fetched back from storage, and the download colour means it is downloaded.
-            // Anything else is kept, and a copy in storage is also tried.
-            foreach (ListViewItem litem in usedM.Items)
+            this.Invoke(new doCleanThreadCallback(delegate
             {
-                String strName = litem.Text;
-                if (litem.BackColor == MapsList.colorStorage)
+                // The background colour of a used map decides its action. The storage colour means
+                // it is fetched back from storage, and the download colour means it is downloaded.
+                // Anything else is kept, and a copy in storage is also tried.
+                foreach (ListViewItem litem in usedM.Items)
                 {
-                    alMoveFromStorage.Add(strName);
-                }
-                else if (litem.BackColor == MapsList.colorDownload)
-                {
-                    alDownload.Add(litem);
-                }
-                else
-                {
-                    alUsedFiles.Add(strName);
-                    alRestoreFile.Add(strName);
-                }
-            }
-            // An etmain file not already kept stays if it is checked and goes to storage
-            // otherwise.
-            foreach (ListViewItem litem in etmainM.Items)
-            {
-                String strName = litem.Text;
-                if (!alUsedFiles.Contains(strName))
-                {
-                    if (litem.Checked)
+                    String strName = litem.Text;
+                    if (litem.BackColor == MapsList.colorStorage)
                     {
-                        alUsedFiles.Add(strName);
+                        alMoveFromStorage.Add(strName);
+                    }
+                    else if (litem.BackColor == MapsList.colorDownload)
+                    {
+                        alDownload.Add(litem);
                     }
                     else
                     {
-                        alMoveToStorage.Add(strName);
+                        alUsedFiles.Add(strName);
+                        alRestoreFile.Add(strName);
                     }
                 }
-            }
-            // Checked storage entries come back to etmain unless they are already queued.
-            foreach (ListViewItem litem in storageM.Items)
-            {
-                String strName = litem.Text;
-                if (!alMoveFromStorage.Contains(strName) & litem.Checked)
+                // An etmain file not already kept stays if it is checked and goes to storage
+                // otherwise.
+                foreach (ListViewItem litem in etmainM.Items)
                 {
-                    alMoveFromStorage.Add(strName);
+                    String strName = litem.Text;
+                    if (!alUsedFiles.Contains(strName))
+                    {
+                        if (litem.Checked)
+                        {
+                            alUsedFiles.Add(strName);
+                        }
+                        else
+                        {
+                            alMoveToStorage.Add(strName);
+                        }
+                    }
                 }
-            }
+                // Checked storage entries come back to etmain unless they are already queued.
+                foreach (ListViewItem litem in storageM.Items)
+                {
+                    String strName = litem.Text;
+                    if (!alMoveFromStorage.Contains(strName) & litem.Checked)
+                    {
+                        alMoveFromStorage.Add(strName);
+                    }
+                }
+            }));
 
             // Now move the files to respective directories
             String strMoveProtString;
@@ -802,6 +799,7 @@ namespace Clean_ET
                         String mapname = litem.Text;
                         String strDLfrom = litem.SubItems[3].Text;
                         System.Uri mapurl = null;
+                        System.IO.Stream myDLstream = null;
 
                         String strEtmainPath = Path.Combine(strETPath, "etmain");
                         // Skips names that would resolve outside etmain, such as ones containing
@@ -822,7 +820,7 @@ namespace Clean_ET
                             // joined as a relative URI, so the base URL needs a trailing "/" to
                             // keep its last segment.
                             mapurl = new System.Uri(new System.Uri(strDLfrom), mapname);
-                            System.IO.Stream myDLstream = wcDL.OpenRead(mapurl);
+                            myDLstream = wcDL.OpenRead(mapurl);
                             long lmapsize = strKorM_ToLong(litem.SubItems[1].Text);
 
                             printOutPos("Current File: " + mapname + " Size: " + dottedNumber(lmapsize) + " bytes", 1);
@@ -947,6 +945,7 @@ namespace Clean_ET
                         try
                         {
                             wcDL.Dispose();
+                            myDLstream.Close();
                         }
                         catch (Exception) { };
                         try
@@ -1016,7 +1015,7 @@ namespace Clean_ET
 
             myDownloadVisible(false);
 
-            myMapsList.initMaps();
+            this.Invoke(new doCleanThreadCallback(myMapsList.initMaps));
             buttonsEnable(true);
             buttonText(btScan, "Clean ET");
             if (bHadError)
@@ -1032,7 +1031,7 @@ namespace Clean_ET
             if (bStartET & (!bHadError))
             {
                 bStartET = false;
-                startET();
+                this.Invoke(new doCleanThreadCallback(startET));
             };
             removeTempfiles();
         }
@@ -1428,7 +1427,7 @@ namespace Clean_ET
         /// </summary>
         private void myDownloadVisible(bool state)
         {
-            if (pbTotal.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 myDownloadVisibleCallback d = new myDownloadVisibleCallback(myDownloadVisible);
                 this.Invoke(d, state);

@@ -34,9 +34,6 @@ namespace Clean_ET
         {
             InitializeComponent();
             this.mother = mother;
-            // The clean asks the views whether it runs on the UI thread, which they tell only
-            // once they have a handle, shown or not.
-            IntPtr myHandle = liUsed.Handle;
             readMapConfig();
         }
 

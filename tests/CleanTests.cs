@@ -1,8 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -67,6 +69,61 @@ namespace Clean_ET.Tests
                 myListener.Close();
             }
             Assert.Equal(bytesMap, File.ReadAllBytes(Path.Combine(strET, "etmain", "dl.pk3")));
+        }
+
+        [Fact]
+        public void CleanAbortStopsRunningDownload()
+        {
+            TcpListener tlFree = new TcpListener(IPAddress.Loopback, 0);
+            tlFree.Start();
+            int iPort = ((IPEndPoint)tlFree.LocalEndpoint).Port;
+            tlFree.Stop();
+            HttpListener myListener = new HttpListener();
+            myListener.Prefixes.Add("http://127.0.0.1:" + iPort + "/");
+            myListener.Start();
+            ManualResetEvent mreRelease = new ManualResetEvent(false);
+            Task.Run(() =>
+            {
+                // The first part of the map comes at once, the rest only after the test ends.
+                HttpListenerContext myContext = myListener.GetContext();
+                myContext.Response.ContentLength64 = 40000;
+                myContext.Response.OutputStream.Write(new byte[20000], 0, 20000);
+                mreRelease.WaitOne(10000);
+                myContext.Response.OutputStream.Write(new byte[20000], 0, 20000);
+                myContext.Response.Close();
+            });
+            string strET = makeET(new[] { "pak0.pk3" }, new string[0]);
+            string strAppdata = makeSettings("path=" + strET + "\n", server("dl.pk3:39K", "http://127.0.0.1:" + iPort + "/maps/"), "");
+            try
+            {
+                using (CleanET myMain = startMain(strAppdata))
+                {
+                    myMain.doClean();
+                    Stopwatch swWait = Stopwatch.StartNew();
+                    while (!File.Exists(Path.Combine(strET, "etmain", "dl.pk3.tmp")) && swWait.Elapsed.TotalSeconds < 20)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    // The window still answers during the download, and Abort stops it.
+                    myMain.doClean();
+                    Thread tClean = (Thread)field(myMain, "myServerThread");
+                    while (tClean.IsAlive && swWait.Elapsed.TotalSeconds < 30)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    mreRelease.Set();
+                    Thread.Sleep(500);
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                mreRelease.Set();
+                myListener.Close();
+            }
+            Assert.Equal(new[] { "pak0.pk3" }, names(Path.Combine(strET, "etmain")));
         }
 
         [Fact]
