@@ -1470,7 +1470,7 @@ namespace Clean_ET
         private delegate void pbSetValueCallBack(ProgressBar pb, int value);
         private void pbSetValue(ProgressBar pb, int value)
         {
-            if (pb.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 pbSetValueCallBack d = new pbSetValueCallBack(pbSetValue);
                 this.Invoke(d, pb, value);
@@ -1483,7 +1483,7 @@ namespace Clean_ET
         private delegate void pbSetMaximumCallBack(ProgressBar pb, int value);
         private void pbSetMaximum(ProgressBar pb, int value)
         {
-            if (pb.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 pbSetMaximumCallBack d = new pbSetMaximumCallBack(pbSetMaximum);
                 this.Invoke(d, pb, value);

@@ -19,6 +19,21 @@ namespace Clean_ET.Tests
             return "1\tMy Server\t" + strPk3 + "\t" + strURL + "\tlocalhost:27960\t\t\n";
         }
 
+        /// <summary>
+        /// An HTTP server on a free port of this machine.
+        /// </summary>
+        private static HttpListener listen(out int iPort)
+        {
+            TcpListener tlFree = new TcpListener(IPAddress.Loopback, 0);
+            tlFree.Start();
+            iPort = ((IPEndPoint)tlFree.LocalEndpoint).Port;
+            tlFree.Stop();
+            HttpListener myListener = new HttpListener();
+            myListener.Prefixes.Add("http://127.0.0.1:" + iPort + "/");
+            myListener.Start();
+            return myListener;
+        }
+
         [Fact]
         public void CleanKeepsServerFilesAndSelectionAndStoresTheRest()
         {
@@ -39,15 +54,10 @@ namespace Clean_ET.Tests
         [Fact]
         public void CleanDownloadsMissingServerMap()
         {
-            TcpListener tlFree = new TcpListener(IPAddress.Loopback, 0);
-            tlFree.Start();
-            int iPort = ((IPEndPoint)tlFree.LocalEndpoint).Port;
-            tlFree.Stop();
             byte[] bytesMap = new byte[40000];
             new Random(1).NextBytes(bytesMap);
-            HttpListener myListener = new HttpListener();
-            myListener.Prefixes.Add("http://127.0.0.1:" + iPort + "/");
-            myListener.Start();
+            int iPort;
+            HttpListener myListener = listen(out iPort);
             Task tServe = Task.Run(() =>
             {
                 HttpListenerContext myContext = myListener.GetContext();
@@ -74,13 +84,8 @@ namespace Clean_ET.Tests
         [Fact]
         public void CleanAbortStopsRunningDownload()
         {
-            TcpListener tlFree = new TcpListener(IPAddress.Loopback, 0);
-            tlFree.Start();
-            int iPort = ((IPEndPoint)tlFree.LocalEndpoint).Port;
-            tlFree.Stop();
-            HttpListener myListener = new HttpListener();
-            myListener.Prefixes.Add("http://127.0.0.1:" + iPort + "/");
-            myListener.Start();
+            int iPort;
+            HttpListener myListener = listen(out iPort);
             ManualResetEvent mreRelease = new ManualResetEvent(false);
             Task.Run(() =>
             {
