@@ -44,7 +44,7 @@ namespace Clean_ET
 
         public string strETDefaultPath;
         public string strETPath;
-        private Thread myServerThread;
+        private Thread myCleanThread;
 
         private ServerList myServList;
         private MapsList myMapsList;
@@ -520,15 +520,15 @@ namespace Clean_ET
         {
             myDownloadVisible(false);
             // Check if Thread is running
-            if (myServerThread == null || !myServerThread.IsAlive)
+            if (myCleanThread == null || !myCleanThread.IsAlive)
             {
-                myServerThread = new Thread(new ThreadStart(this.doCleanThread));
-                this.myServerThread.Start();
+                myCleanThread = new Thread(new ThreadStart(this.doCleanThread));
+                this.myCleanThread.Start();
                 buttonText(btScan, "Abort");
             }
             else    // Thread is running - user wants to abort
             {
-                myServerThread.Abort();
+                myCleanThread.Abort();
                 Thread.Sleep(250); // wait 250 millisecs for Process End
                 myDownloadVisible(false);
                 myMapsList.initMaps();
@@ -552,14 +552,14 @@ namespace Clean_ET
         private long strKorM_ToLong(String strIntext) 
         {
             String strInAsNumber = strIntext.ToUpper();
-            bool bIsK = strInAsNumber.EndsWith("B");
+            bool bIsBytes = strInAsNumber.EndsWith("B");
             bool bIsM = strInAsNumber.EndsWith("M");
             strInAsNumber = strInAsNumber.Substring(0,(strInAsNumber.Length-1));
             float f = 1;
             try
             {
                 f = float.Parse(strInAsNumber, System.Globalization.CultureInfo.InvariantCulture);
-                if (!bIsK)
+                if (!bIsBytes)
                 {
                     if (bIsM)
                     {
@@ -883,15 +883,14 @@ namespace Clean_ET
                                     lKbs = 1;
                                 }
 
-                                // This is a byte count, despite the name; it is divided by 1024
-                                // below. Example: 10 MB remaining at 512 Kb/s gives 10240 / 512 =
-                                // 20 seconds.
-                                long lRestKB = (lTotalSize - lReadBytes);
+                                // Divided by 1024 below. Example: 10 MB remaining at 512 Kb/s
+                                // gives 10240 / 512 = 20 seconds.
+                                long lRestBytes = (lTotalSize - lReadBytes);
                                 String strRemainingTime = "";
                                 long lTimeLeft = 0;
-                                if (lRestKB > 0) 
+                                if (lRestBytes > 0) 
                                 {
-                                    lTimeLeft = ((lRestKB) / 1024) / lKbs;
+                                    lTimeLeft = ((lRestBytes) / 1024) / lKbs;
                                 }
                                 // Above 60 seconds, the time reads like "2 minutes and 5 seconds";
                                 // otherwise, like "45 seconds".
@@ -1212,16 +1211,16 @@ namespace Clean_ET
                                 // The new name uses the sum of all bytes as hex, wrapping around
                                 // in int. Example: "storage\map.pk3" with a sum of 0x1a2b becomes
                                 // "storage\map.1a2b.pk3", combined with the ET path.
-                                int needed = 0;
+                                int iChecksum = 0;
                                 int iCount = 0;
 
                                 // build a checksum of the source file
                                 while (iCount < filearray1.Length) 
                                 {
-                                    needed += filearray1[iCount++];
+                                    iChecksum += filearray1[iCount++];
                                 }
 
-                                String strDestOtherFileName = strDestFileProtocol.Substring(0, strDestFileProtocol.IndexOf(".") + 1) + needed.ToString("x") + ".pk3";
+                                String strDestOtherFileName = strDestFileProtocol.Substring(0, strDestFileProtocol.IndexOf(".") + 1) + iChecksum.ToString("x") + ".pk3";
                                 strDestFile = Path.Combine(strETPath, strDestOtherFileName);
                                 File.Move(strSourceFile, strDestFile);
                             }

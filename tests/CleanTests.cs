@@ -112,7 +112,7 @@ namespace Clean_ET.Tests
                     }
                     // The window still answers during the download, and Abort stops it.
                     myMain.doClean();
-                    Thread tClean = (Thread)field(myMain, "myServerThread");
+                    Thread tClean = (Thread)field(myMain, "myCleanThread");
                     while (tClean.IsAlive && swWait.Elapsed.TotalSeconds < 30)
                     {
                         Application.DoEvents();
