@@ -189,8 +189,7 @@ namespace Clean_ET
                     {
                         continue;
                     }
-                    arg = arg.Substring(0, 1);
-                    char carg = arg.ToCharArray()[0];
+                    char carg = arg[0];
                     switch (carg)
                     {
                         // These options are accepted and ignored here; falling through to continue
@@ -538,7 +537,7 @@ namespace Clean_ET
             }
         }
 
-        // Need to delegate, because startET may want to Exit App
+        // Need to delegate, because the map views and startET belong to the UI thread
         private delegate void doCleanThreadCallback();      
 
         /// <summary>
@@ -546,8 +545,7 @@ namespace Clean_ET
         /// as bytes as-is, "M" is multiplied by 1024*1024, and any other last character by 1024.
         /// The last character is always cut off. The number is parsed with '.' as the decimal
         /// separator whatever the culture, so "2.5M" becomes 2.5 * 1048576 = 2621440. If parsing
-        /// fails, the result is 1 (or 1024, or 1048576,
-        /// depending on the suffix path reached). An empty string throws outside the try.
+        /// fails, the result is 1. An empty string throws outside the try.
         /// </summary>
         private long strKorM_ToLong(String strIntext) 
         {
@@ -863,9 +861,8 @@ namespace Clean_ET
 
                                 DateTime dtNow = DateTime.Now;
                                 // Elapsed seconds since the whole download batch started, with a
-                                // minimum of 1 to avoid division by zero. DateTime ticks are 100
-                                // ns each.
-                                long lSeconds = ((dtNow.Ticks - dtTimeStart.Ticks) / 10000000);
+                                // minimum of 1 to avoid division by zero.
+                                long lSeconds = ((dtNow.Ticks - dtTimeStart.Ticks) / TimeSpan.TicksPerSecond);
                                 if (lSeconds == 0)
                                 {
                                     lSeconds = 1;
@@ -978,8 +975,7 @@ namespace Clean_ET
                     {
                         String strMapname = litem.Text;
                         String strDLfrom = litem.SubItems[3].Text;
-                        System.Uri mapurl = null;
-                        mapurl = new System.Uri(new System.Uri(strDLfrom), strMapname);
+                        System.Uri mapurl = new System.Uri(new System.Uri(strDLfrom), strMapname);
                         strLines[iLines++] = mapurl.ToString();
                     }
                     try
