@@ -5,7 +5,7 @@ using static Clean_ET.Tests.TestSupport;
 
 namespace Clean_ET.Tests
 {
-    public class CleanETFixTests
+    public class MoveAndSizeTests
     {
         [Fact]
         public void MoveFileTakesPatchedCopyAlong()
